@@ -1,5 +1,6 @@
 using SysaLix.Definer;
-using Spectrometer.SDK;
+using Spectrometer;
+using static Spectrometer.SDK;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,7 +21,7 @@ namespace SpectrometerUI
         /// A value of -1 means the mouse has not entered the plot yet, so no cursor line is drawn.
         /// </summary>
         private int m_MouseY = -1;
-        class SettingInfo
+        internal class SettingInfo
         {
             /// <summary>
             /// Fields are static, so each load overwrites values kept from the previous load.
@@ -118,7 +119,7 @@ namespace SpectrometerUI
                 }
                 // The fetched spectrum replaces the selected channel's slot. The other channels
                 // keep their last data.
-                if (SDK.Instance.getData(SettingInfo.Index, ref m_Data[channel]))
+                if (SDK.Instance.getData(SettingInfo.Index, out m_Data[channel]))
                 {
                     pbView.Invalidate();
                 }
@@ -267,8 +268,7 @@ namespace SpectrometerUI
                         if (c < 2)
                             strLine += ",";
                     }
-                    if (i < nCount - 1)
-                        strContent += strLine+"\r\n";
+                    strContent += strLine+"\r\n";
                 }
                 try
                 {

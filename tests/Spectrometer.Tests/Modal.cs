@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -15,20 +16,27 @@ namespace Spectrometer.Tests
   static class Modal
   {
     /// <summary>
-    /// Runs action; the first modal window it opens is handed to answer, which must close it.
+    /// Text of the last message box that CloseMessage closed.
     /// </summary>
-    public static void Answer(Action action, Action<Form> answer)
+    public static string Message;
+
+    /// <summary>
+    /// Runs action; each modal window it opens is handed to the next of answers, which must close
+    /// it.
+    /// </summary>
+    public static void Answer(Action action, params Action<Form>[] answers)
     {
+      var answered = new List<Form>();
       using (var timer = new Timer { Interval = 50 })
       {
         timer.Tick += (s, e) =>
         {
           foreach (Form form in Application.OpenForms)
           {
-            if (form.Modal)
+            if (form.Modal && !answered.Contains(form) && answered.Count < answers.Length)
             {
-              timer.Stop();
-              answer(form);
+              answered.Add(form);
+              answers[answered.Count - 1](form);
               return;
             }
           }
@@ -39,17 +47,22 @@ namespace Spectrometer.Tests
     }
 
     /// <summary>
+    /// Answers a message box: keeps its text in Message and closes it.
+    /// </summary>
+    public static void CloseMessage(Form form)
+    {
+      Message = Field<string>(form, "msgbox_text");
+      form.Close();
+    }
+
+    /// <summary>
     /// Runs action and returns the text of the message box it showed, or null when none showed.
     /// </summary>
     public static string MessageOf(Action action)
     {
-      string text = null;
-      Answer(action, form =>
-      {
-        text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        form.Close();
-      });
-      return text;
+      Message = null;
+      Answer(action, CloseMessage);
+      return Message;
     }
 
     /// <summary>
@@ -58,6 +71,39 @@ namespace Spectrometer.Tests
     public static string Click(Form form, string buttonName)
     {
       return MessageOf(() => ((Button)form.Controls.Find(buttonName, true)[0]).PerformClick());
+    }
+
+    /// <summary>
+    /// Clicks the named menu item of a shown form; answers get the modal windows it opens.
+    /// </summary>
+    public static void ClickMenu(Form form, string itemName, params Action<Form>[] answers)
+    {
+      Answer(() => Field<ToolStripItem>(form, itemName).PerformClick(), answers);
+    }
+
+    /// <summary>
+    /// Answers a file dialog as a user would: types the path and clicks its Save or Open button.
+    /// </summary>
+    public static Action<Form> ChooseFile(FileDialog dialog, string path)
+    {
+      return form =>
+      {
+        Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+        Field<Button>(dialog, "openSaveButton").PerformClick();
+      };
+    }
+
+    /// <summary>
+    /// Reads a private field, such as a window's data or a dialog's parts.
+    /// </summary>
+    public static T Field<T>(object owner, string name)
+    {
+      var type = owner.GetType();
+      while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+      {
+        type = type.BaseType;
+      }
+      return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
   }
 }
