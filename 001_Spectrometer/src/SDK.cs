@@ -206,7 +206,7 @@ namespace Spectrometer
     {
       SN = "";
 
-      // The whole 100-byte buffer is decoded as UTF-8, so the string always spans all 100 bytes.
+      // The 100-byte buffer is decoded as UTF-8 and the NULs after the text are dropped.
       byte[] arData = new byte[100];
       int iRel = LTs_GetSerialNumber(Index, arData);
       if(iRel < 0)
@@ -215,7 +215,7 @@ namespace Spectrometer
         return false;
       }
 
-      SN = System.Text.Encoding.GetEncoding("utf-8").GetString(arData);
+      SN = System.Text.Encoding.GetEncoding("utf-8").GetString(arData).TrimEnd('\0');
       return true;
     }
 
@@ -238,7 +238,7 @@ namespace Spectrometer
         return false;
       }
 
-      Name = System.Text.Encoding.GetEncoding("utf-8").GetString(arData);
+      Name = System.Text.Encoding.GetEncoding("utf-8").GetString(arData).TrimEnd('\0');
       return true;
     }
 
@@ -261,7 +261,7 @@ namespace Spectrometer
         return false;
       }
 
-      VerInfo = System.Text.Encoding.GetEncoding("utf-8").GetString(arData);
+      VerInfo = System.Text.Encoding.GetEncoding("utf-8").GetString(arData).TrimEnd('\0');
       return true;
     }
 

@@ -207,10 +207,9 @@ namespace SpectrometerUI
                 }
                 if(deltaIntensity > 0 && m_MouseY >= 0)
                 {
-                    // This inverts the y mapping. For example, with mouse at 235, height 474,
-                    // delta 1000 and min 100, the readout is (236 / 474) * 1000 + 100, truncated
-                    // to 597.
-                    int intensity = (int)((float)(pbView.Height - 3 - m_MouseY) / pbView.Height * deltaIntensity + minIntensity);
+                    // This inverts the y mapping. For example, with mouse at 236, height 474,
+                    // delta 1000 and min 100, the readout is (237 / 474) * 1000 + 100 = 600.
+                    int intensity = (int)((float)(pbView.Height - 1 - m_MouseY) / pbView.Height * deltaIntensity + minIntensity);
                     e.Graphics.DrawLine(Pens.Yellow,0, m_MouseY, pbView.Width, m_MouseY);
                     e.Graphics.DrawString(string.Format("{0}", intensity), SystemFonts.DefaultFont, Brushes.Yellow, 0, m_MouseY-20);
                 }

@@ -172,9 +172,9 @@ namespace Spectrometer.Tests
       Assert.Equal(2, lvDevices.Items.Count);
       var item = lvDevices.Items[1];
       Assert.Equal("1", item.SubItems[0].Text);
-      Assert.StartsWith("LTG2048001\0", item.SubItems[1].Text);
-      Assert.StartsWith("LT-G1\0", item.SubItems[2].Text);
-      Assert.StartsWith("FW 1.1\0", item.SubItems[3].Text);
+      Assert.Equal("LTG2048001", item.SubItems[1].Text);
+      Assert.Equal("LT-G1", item.SubItems[2].Text);
+      Assert.Equal("FW 1.1", item.SubItems[3].Text);
       Assert.Equal("200 - 1000", item.SubItems[4].Text);
       Assert.Equal("2048", item.SubItems[5].Text);
       Assert.Equal("0 - 65535", item.SubItems[6].Text);

@@ -27,8 +27,8 @@ namespace Spectrometer.Tests
     {
       Assert.Null(Modal.Click(m_Form, "btnInit"));
       Assert.Equal("2", m_Form.Controls["edtNum"].Text);
-      Assert.StartsWith("LTG2048000\0", m_Form.Controls["edtSN"].Text);
-      Assert.StartsWith("LT-G0\0", m_Form.Controls["edtName"].Text);
+      Assert.Equal("LTG2048000", m_Form.Controls["edtSN"].Text);
+      Assert.Equal("LT-G0", m_Form.Controls["edtName"].Text);
 
       Assert.Equal("Have inited", Modal.Click(m_Form, "btnInit"));
     }
